@@ -110,11 +110,11 @@ namespace UnityEngine
 
     public static class Application
     {
-        /**
-         * the host builds this level's objects when it changes
-         */
         public static string loadedLevelName { get; private set; }
-        internal static int levelsLoaded;
+        /**
+         * the host builds the level's objects anew whenever this grows, as a level loaded again starts afresh
+         */
+        public static int levelsLoaded { get; private set; }
 
         public static void LoadLevel(string name)
         {
