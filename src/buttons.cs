@@ -11,7 +11,7 @@ public class buttons : MonoBehaviour {
 
     addmanager thisshit;
 
-    bool sure = true;
+    static bool sure = true;
 
 	public void Start () {
         

@@ -99,6 +99,22 @@ public class JobTests
     }
 
     [Fact]
+    public void YesOpensThePageWhoseTabAsked()
+    {
+        PlayerPrefs.SetInt("add", 0);
+        buttons level2 = Add<buttons>("level2"), level3 = Add<buttons>("level3"), yes = Add<buttons>("yes");
+        Panel(level2, level3);
+        Touch(level3);
+        Touch(yes);
+        Assert.Equal(1, PlayerPrefs.GetInt("add"));
+        Assert.Equal("sounds2", Application.loadedLevelName);
+        PlayerPrefs.SetInt("add", 4);
+        Touch(level2);
+        Touch(yes);
+        Assert.Equal("sounds1", Application.loadedLevelName);
+    }
+
+    [Fact]
     public void MainShowsTheInterstitialThenOpensMain()
     {
         Application.LoadLevel("sounds");
