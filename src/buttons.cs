@@ -81,13 +81,13 @@ public class buttons : MonoBehaviour {
                 if (thisshit.checkinterstitial())
                 {
                     thisshit.showinterstitial();
+                    thisshit = null;
                 }
                 else
                 {
                     // 2000f / 1000f is a 2-second delay before showinterstitial below tries again.
                     Invoke("showinterstitial", 2000f / 1000f);
                 }
-                thisshit = null;
                 Application.LoadLevel("main");
                 break;
             case "yes":
