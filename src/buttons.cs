@@ -9,7 +9,7 @@ public class buttons : MonoBehaviour {
    
     public yesnobuttons yesnobuttons1;
 
-    addmanager thisshit;
+    addmanager thisaddmanager;
 
     static bool sure = true;
 
@@ -77,11 +77,11 @@ public class buttons : MonoBehaviour {
                 }
                 break;
             case "main":
-                thisshit = addmanager.GetInstance();
-                if (thisshit.checkinterstitial())
+                thisaddmanager = addmanager.GetInstance();
+                if (thisaddmanager.checkinterstitial())
                 {
-                    thisshit.showinterstitial();
-                    thisshit = null;
+                    thisaddmanager.showinterstitial();
+                    thisaddmanager = null;
                 }
                 else
                 {
@@ -118,7 +118,7 @@ public class buttons : MonoBehaviour {
 
     void showinterstitial()
     {
-        thisshit.showinterstitial();
-        thisshit = null;
+        thisaddmanager.showinterstitial();
+        thisaddmanager = null;
     }
 }

@@ -6,19 +6,19 @@ public class mainbuttons : MonoBehaviour {
     /**
  * this is the instance of addmanager class
 */
-    addmanager thisshit;
+    addmanager thisaddmanager;
     void Start()
     {
 
         
 
-        thisshit = addmanager.GetInstance();
+        thisaddmanager = addmanager.GetInstance();
         // The flag sits on the shared singleton, so the first request is made once per run, not on
         // every Start.
-        if (!thisshit.interstitialis)
+        if (!thisaddmanager.interstitialis)
         {
-            thisshit.makerequesttointerstitial();
-            thisshit.interstitialis = true;
+            thisaddmanager.makerequesttointerstitial();
+            thisaddmanager.interstitialis = true;
         }
     }
     void OnMouseDown()
