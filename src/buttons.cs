@@ -85,8 +85,8 @@ public class buttons : MonoBehaviour {
                 }
                 else
                 {
-                    // 2000f / 1000f is a 2-second delay before showinterstitial below tries again.
-                    Invoke("showinterstitial", 2000f / 1000f);
+                    // A 2-second delay before showinterstitial below tries again.
+                    Invoke("showinterstitial", 2f);
                 }
                 Application.LoadLevel("main");
                 break;
