@@ -29,7 +29,7 @@ public class addmanager
     /**
      * this is object of interstitial of google-mobile-ads plugin
      */ 
-	GoogleMobileAds.Api.InterstitialAd beforepagesreq;
+	InterstitialAd beforepagesreq;
     /**
      * this method returns our addmanager object
      */ 
@@ -51,7 +51,7 @@ public class addmanager
 	public void makerequesttointerstitial(){
 		// Replaces any earlier interstitial object with a new one for the same unit before
 		// loading.
-		beforepagesreq = new GoogleMobileAds.Api.InterstitialAd(beforepages_2);
+		beforepagesreq = new InterstitialAd(beforepages_2);
 		AdRequest request = new AdRequest.Builder()
 			.SetGender(Gender.Male)
 			.SetBirthday(new DateTime(2000,1,1))
@@ -67,7 +67,7 @@ public class addmanager
 		// The loaded ad is shown first; only after that is a fresh object created and the next ad
 		// requested.
 		beforepagesreq.Show ();
-		beforepagesreq = new GoogleMobileAds.Api.InterstitialAd(beforepages_2);
+		beforepagesreq = new InterstitialAd(beforepages_2);
 		AdRequest request = new AdRequest.Builder()
 			.Build();
 		beforepagesreq.LoadAd(request);
